@@ -183,6 +183,9 @@ namespace dynsys
                 }
                 catch (Exception ev)
                 {
+                    // The failing line is dropped before the message, so the repaint that
+                    // follows the message does not show it again.
+                    allLines.Remove(line);
                     MessageBox.Show(ev.Message);
                     // Stops at the first failing line, so one repaint shows at most one message
                     // and skips the remaining lines.
@@ -566,7 +569,7 @@ namespace dynsys
             {
                 // The menu appears at the release point. The rectangle corners stay stored for
                 // scaleGraphic.
-                this.selectRegionContextMenu.Show(e.Location);
+                this.selectRegionContextMenu.Show(this, e.Location);
 
                 // Repaints when the menu opens or closes, so the screen matches the cleared
                 // selection state.
