@@ -494,7 +494,7 @@ namespace dynsys
 
                         // Solved for y: y = ±sqrt((-A·x² - B·x - F)/C + D²/(4·C²)) - D/(2·C). The
                         // top and bottom halves are walked together. Where the radicand is
-                        // negative, Math.Sqrt returns NaN.
+                        // negative, Math.Sqrt returns NaN, and no segment is drawn there.
                         double oldYTop = (Math.Sqrt(-curve.A * oldX * oldX / curve.C - curve.B * oldX / curve.C - curve.F / curve.C + 
                             curve.D * curve.D / (4 * curve.C * curve.C)) - curve.D / (2 * curve.C));
                         double oldYBottom = (-Math.Sqrt(-curve.A * oldX * oldX / curve.C - curve.B * oldX / curve.C - curve.F / curve.C +
@@ -509,7 +509,7 @@ namespace dynsys
                             double newYBottom = (-Math.Sqrt(-curve.A * newX * newX / curve.C - curve.B * newX / curve.C - curve.F / curve.C +
                                 curve.D * curve.D / (4 * curve.C * curve.C)) - curve.D / (2 * curve.C));
 
-                            if (!(double.IsInfinity(newYTop) || double.IsInfinity(newYBottom)))
+                            if (!(double.IsInfinity(newYTop) || double.IsInfinity(newYBottom) || double.IsNaN(oldYTop) || double.IsNaN(newYTop)))
                             {
                                 graphics.DrawLine(pen, this.convertCoordinateFromSystem(new DoublePoint(oldX, oldYTop)),
                                 this.convertCoordinateFromSystem(new DoublePoint(newX, newYTop)));
