@@ -31,11 +31,6 @@ namespace dynsys.Logic
         private List<DoublePoint> points = new List<DoublePoint>();
         private List<Curve> curves = new List<Curve>();
 
-        public Core()
-        {
-            this.gridStep = 1;
-        }
-
         public UISettings getUISettings()
         {
             return this.uiSettings;

@@ -253,22 +253,17 @@ namespace dynsys.Tests
             Assert.All(colours, colour => Assert.Equal(255, (colour >> 24) & 255));
             Assert.Equal(4, colours.Distinct().Count());
             Assert.All(new[] { shipped.curvesWidth, shipped.isoclineWidth, shipped.linesWidth }, width => Assert.True(width > 0));
-            WorkingDirectory.whenOpen(form => form is SettingsForm, form =>
+            foreach (Tuple<int, string> edit in new[] { Tuple.Create(3, "okButton"), Tuple.Create(5, "cancelButton") })
             {
-                WorkingDirectory.find<NumericUpDown>(form, "curvesWidthNumericUpDown").Value = 3;
-                WorkingDirectory.find<Button>(form, "okButton").PerformClick();
-            });
-            click("settingsButton");
-            Assert.Equal(3, core.getUISettings().curvesWidth);
-            Assert.Equal(3, new UISettings().curvesWidth);
-            WorkingDirectory.whenOpen(form => form is SettingsForm, form =>
-            {
-                WorkingDirectory.find<NumericUpDown>(form, "curvesWidthNumericUpDown").Value = 5;
-                WorkingDirectory.find<Button>(form, "cancelButton").PerformClick();
-            });
-            click("settingsButton");
-            Assert.Equal(3, core.getUISettings().curvesWidth);
-            Assert.Equal(3, new UISettings().curvesWidth);
+                WorkingDirectory.whenOpen(form => form is SettingsForm, form =>
+                {
+                    WorkingDirectory.find<NumericUpDown>(form, "curvesWidthNumericUpDown").Value = edit.Item1;
+                    WorkingDirectory.find<Button>(form, edit.Item2).PerformClick();
+                });
+                click("settingsButton");
+                Assert.Equal(3, core.getUISettings().curvesWidth);
+                Assert.Equal(3, new UISettings().curvesWidth);
+            }
         }
 
         [Fact]
