@@ -276,6 +276,8 @@ namespace dynsys.Tests
             mouse(graph, "OnMouseMove", MouseButtons.Right, graph.Width * 3 / 4, graph.Height * 3 / 4);
             mouse(graph, "OnMouseUp", MouseButtons.Right, graph.Width * 3 / 4, graph.Height * 3 / 4);
             ContextMenuStrip menu = (ContextMenuStrip)typeof(GraphForm).GetField("selectRegionContextMenu", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(graph);
+            // The menu opens where the button was released.
+            Assert.Equal(graph.PointToScreen(new Point(graph.Width * 3 / 4, graph.Height * 3 / 4)), menu.Bounds.Location);
             menu.Items[0].PerformClick();
             DynamicSystem system = core.currentDynamicSystem;
             Assert.Equal(new[] { -2.5, 2.5, -2.5, 2.5 }, new[] { system.minX, system.maxX, system.minY, system.maxY }.Select(v => Math.Round(v, 1)));
