@@ -407,9 +407,9 @@ namespace dynsys
                             try
                             {
                                 double newY = (-curve.B * newX - curve.F) / (curve.D + curve.E * newX);
-                                // A segment is drawn only when its new end is finite; the walk
-                                // moves on either way.
-                                if (!double.IsInfinity(newY))
+                                // A segment is drawn only when its new end is finite and it does
+                                // not cross the pole; the walk moves on either way.
+                                if (!double.IsInfinity(newY) && (curve.D + curve.E * oldX) * (curve.D + curve.E * newX) > 0)
                                     graphics.DrawLine(pen, this.convertCoordinateFromSystem(new DoublePoint(oldX, oldY)),
                                         this.convertCoordinateFromSystem(new DoublePoint(newX, newY)));
                                 oldX = newX;
@@ -612,35 +612,35 @@ namespace dynsys
 
         /// <summary>
         /// Converts a pixel to system coordinates. Screen Y grows downward and system y upward, so
-        /// y is flipped. Example: x from -10 to 10 on Width 400 gives 0.05 per pixel, so pixel X
-        /// 100 maps to -5; pixel Y 0 always maps to maxY.
+        /// y is flipped. Example: x from -10 to 10 on a client width of 400 gives 0.05 per pixel,
+        /// so pixel X 100 maps to -5; pixel Y 0 always maps to maxY.
         /// </summary>
         private DoublePoint convertCoordinateToSystem(PointF point)
         {
             DoublePoint result = new DoublePoint();
 
-            double stepX = (this.m_core.currentDynamicSystem.maxX - this.m_core.currentDynamicSystem.minX) / this.Width;
-            double stepY = (this.m_core.currentDynamicSystem.maxY - this.m_core.currentDynamicSystem.minY) / this.Height;
+            double stepX = (this.m_core.currentDynamicSystem.maxX - this.m_core.currentDynamicSystem.minX) / this.ClientSize.Width;
+            double stepY = (this.m_core.currentDynamicSystem.maxY - this.m_core.currentDynamicSystem.minY) / this.ClientSize.Height;
 
             result.x = point.X * stepX + this.m_core.currentDynamicSystem.minX;
-            result.y = (this.Height - point.Y) * stepY + this.m_core.currentDynamicSystem.minY;
+            result.y = (this.ClientSize.Height - point.Y) * stepY + this.m_core.currentDynamicSystem.minY;
 
             return result;
         }
 
         /// <summary>
-        /// Inverse of convertCoordinateToSystem. Example: x from -10 to 10 on Width 400 maps x = 5
-        /// to X = 300; y = minY maps to Y = Height.
+        /// Inverse of convertCoordinateToSystem. Example: x from -10 to 10 on a client width of 400
+        /// maps x = 5 to X = 300; y = minY maps to the client height.
         /// </summary>
         private PointF convertCoordinateFromSystem(DoublePoint point)
         {
             PointF result = new PointF();
 
-            double stepX = (this.m_core.currentDynamicSystem.maxX - this.m_core.currentDynamicSystem.minX) / this.Width;
-            double stepY = (this.m_core.currentDynamicSystem.maxY - this.m_core.currentDynamicSystem.minY) / this.Height;
+            double stepX = (this.m_core.currentDynamicSystem.maxX - this.m_core.currentDynamicSystem.minX) / this.ClientSize.Width;
+            double stepY = (this.m_core.currentDynamicSystem.maxY - this.m_core.currentDynamicSystem.minY) / this.ClientSize.Height;
 
             result.X = ((float)((point.x - this.m_core.currentDynamicSystem.minX) / stepX));
-            result.Y = -((float)((point.y - this.m_core.currentDynamicSystem.minY) / stepY - this.Height));
+            result.Y = -((float)((point.y - this.m_core.currentDynamicSystem.minY) / stepY - this.ClientSize.Height));
 
             return result;
         }
@@ -671,6 +671,9 @@ namespace dynsys
             DoublePoint end = this.convertCoordinateToSystem(new PointF(
                 Math.Max(this.selectingLocationBegin.X, this.selectingLocationEnd.X),
                 Math.Min(this.selectingLocationBegin.Y, this.selectingLocationEnd.Y)));
+            // A click without a drag selects no area, and the window is kept.
+            if (start.x == end.x || start.y == end.y)
+                return;
 
             this.minBack = new DoublePoint(this.m_core.currentDynamicSystem.minX, this.m_core.currentDynamicSystem.minY);
             this.maxBack = new DoublePoint(this.m_core.currentDynamicSystem.maxX, this.m_core.currentDynamicSystem.maxY);

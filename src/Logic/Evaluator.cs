@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace dynsys.Logic
 {
@@ -75,12 +76,13 @@ namespace dynsys.Logic
                 if (brackets == 0)
                 {
                     // A leading sign splits at i == start and leaves an empty left part, so "-x"
-                    // parses as 0 - x.
+                    // parses as 0 - x. A minus right after an operator is not split here, so
+                    // "x*-y" parses as x * (0 - y).
                     if (expression[i] == '+')
                     {
                         return new Operator(parsePart(start, i - 1), parsePart(i + 1, end), Operator.ADD);
                     }
-                    else if (expression[i] == '-')
+                    else if (expression[i] == '-' && (i == start || "+-*/^".IndexOf(expression[i - 1]) < 0))
                     {
                         return new Operator(parsePart(start, i - 1), parsePart(i + 1, end), Operator.SUB);
                     }
@@ -160,11 +162,11 @@ namespace dynsys.Logic
                     }
                 }
             }
-            // Any other text is read as a number with the current culture's format. Unparsable
-            // text becomes 0. Only FormatException is caught.
+            // Any other text is read as a number with a '.' decimal point, whatever the culture.
+            // Unparsable text becomes 0. Only FormatException is caught.
             try
             {
-                double v = double.Parse(expression.Substring(start, end + 1 - start));
+                double v = double.Parse(expression.Substring(start, end + 1 - start), NumberStyles.Float, CultureInfo.InvariantCulture);
                 result = new Operator(v);
             }
             catch (FormatException e)

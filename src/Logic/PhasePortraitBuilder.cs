@@ -152,7 +152,7 @@ namespace dynsys.Logic
                 do
                 {
                     curH = curH / 2;
-                    oldPoint = newPoint;
+                    oldPoint = point;
                     newPoint = this.rungeKutta(oldPoint, curH);
                 }
                 while ((Math.Abs(oldPoint.x - newPoint.x) > minX) || (Math.Abs(oldPoint.y - newPoint.y) > minY));

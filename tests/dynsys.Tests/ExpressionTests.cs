@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using dynsys.Logic;
 using Xunit;
 
@@ -22,6 +23,17 @@ namespace dynsys.Tests
         {
             Variable x = new Variable('x', 2), y = new Variable('y', 3);
             Assert.Equal(2 * 2 * 3 - Math.Pow(3, 2) / 3 + Math.Sin(2), evaluate("2*x*y - y^2/3 + sin(x)", x, y), 10);
+            // A decimal constant keeps its point where the culture writes a comma.
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("ru-RU");
+            try
+            {
+                Assert.Equal(1.5, evaluate("y - 1.5", x, y), 10);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Theory]
@@ -31,6 +43,7 @@ namespace dynsys.Tests
         [InlineData("12/3/2", 2)]
         [InlineData("(2+3)*4", 20)]
         [InlineData("-3+5", 2)]
+        [InlineData("2*-3", -6)]
         public void OperatorsFollowPrecedenceLeftToRightOrderAndBrackets(string expression, double expected)
         {
             Assert.Equal(expected, evaluate(expression), 10);

@@ -112,7 +112,7 @@ namespace dynsys.Tests
             Assert.Single(core.HorizontalIzoclines);
             Assert.Single(core.VerticalIzoclines);
             // A quarter of the height from the top is y = 2.5 on the axis x = 0.
-            mouse(graph, "OnMouseUp", MouseButtons.Left, graph.Width / 2, graph.Height / 4);
+            mouse(graph, "OnMouseUp", MouseButtons.Left, graph.ClientSize.Width / 2, graph.ClientSize.Height / 4);
             DoublePoint start = core.getCurves().Single().getDirectionVector().Item1;
             Assert.Equal(0, start.x, 1);
             Assert.Equal(2.5, start.y, 1);
@@ -149,7 +149,7 @@ namespace dynsys.Tests
             graph.DrawToBitmap(picture, new Rectangle(0, 0, graph.Width, graph.Height));
             int colour = core.getUISettings().verticalIsozlineColor;
             Func<double, double, bool> drawn = (x, y) => Enumerable.Range(0, 25).Any(d =>
-                picture.GetPixel((int)((x + 5) / 10 * graph.Width) + d % 5 - 2, (int)((5 - y) / 10 * graph.Height) + d / 5 - 2).ToArgb() == colour);
+                picture.GetPixel((int)((x + 5) / 10 * graph.ClientSize.Width) + d % 5 - 2, (int)((5 - y) / 10 * graph.ClientSize.Height) + d / 5 - 2).ToArgb() == colour);
             Assert.True(drawn(0, 2));
             Assert.False(drawn(2, 4));
         }
@@ -271,15 +271,21 @@ namespace dynsys.Tests
         {
             build("y", "-x");
             GraphForm graph = graphForm();
-            mouse(graph, "OnMouseUp", MouseButtons.Left, graph.Width / 2, graph.Height / 10);
-            mouse(graph, "OnMouseDown", MouseButtons.Right, graph.Width / 4, graph.Height / 4);
-            mouse(graph, "OnMouseMove", MouseButtons.Right, graph.Width * 3 / 4, graph.Height * 3 / 4);
-            mouse(graph, "OnMouseUp", MouseButtons.Right, graph.Width * 3 / 4, graph.Height * 3 / 4);
-            ContextMenuStrip menu = (ContextMenuStrip)typeof(GraphForm).GetField("selectRegionContextMenu", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(graph);
-            // The menu opens where the button was released.
-            Assert.Equal(graph.PointToScreen(new Point(graph.Width * 3 / 4, graph.Height * 3 / 4)), menu.Bounds.Location);
-            menu.Items[0].PerformClick();
+            int width = graph.ClientSize.Width, height = graph.ClientSize.Height;
             DynamicSystem system = core.currentDynamicSystem;
+            ContextMenuStrip menu = (ContextMenuStrip)typeof(GraphForm).GetField("selectRegionContextMenu", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(graph);
+            // A right click without a drag selects nothing, and zooming into it keeps the window.
+            mouse(graph, "OnMouseDown", MouseButtons.Right, width / 4, height / 4);
+            mouse(graph, "OnMouseUp", MouseButtons.Right, width / 4, height / 4);
+            menu.Items[0].PerformClick();
+            Assert.Equal(new[] { -5.0, 5, -5, 5 }, new[] { system.minX, system.maxX, system.minY, system.maxY });
+            mouse(graph, "OnMouseUp", MouseButtons.Left, width / 2, height / 10);
+            mouse(graph, "OnMouseDown", MouseButtons.Right, width / 4, height / 4);
+            mouse(graph, "OnMouseMove", MouseButtons.Right, width * 3 / 4, height * 3 / 4);
+            mouse(graph, "OnMouseUp", MouseButtons.Right, width * 3 / 4, height * 3 / 4);
+            // The menu opens where the button was released.
+            Assert.Equal(graph.PointToScreen(new Point(width * 3 / 4, height * 3 / 4)), menu.Bounds.Location);
+            menu.Items[0].PerformClick();
             Assert.Equal(new[] { -2.5, 2.5, -2.5, 2.5 }, new[] { system.minX, system.maxX, system.minY, system.maxY }.Select(v => Math.Round(v, 1)));
             // The start point (0, 4) lies above the new window, so its trajectory stops at once.
             Assert.True(core.getCurves().Single().getLines().Count < 10);

@@ -34,8 +34,9 @@ namespace dynsys.logic.library
                 // A null XmlResolver stops the document from resolving any external resources
                 // while it loads.
                 document.XmlResolver = null;
-                document.Load(stream);
-                stream.Close();
+                // The file is closed even when loading throws.
+                using (stream)
+                    document.Load(stream);
                 XmlNodeList systems = document.GetElementsByTagName("system");
                 if (systems != null)
                 {
@@ -79,35 +80,37 @@ namespace dynsys.logic.library
         {
             try
             {
-                XmlWriter writer = XmlWriter.Create(LIBRARY_FILENAME);
-                writer.WriteStartDocument();
-                writer.WriteStartElement("library");
-                if (this.systems != null)
+                // The file is closed even when writing throws.
+                using (XmlWriter writer = XmlWriter.Create(LIBRARY_FILENAME))
                 {
-                    foreach (DynamicSystem item in this.systems)
+                    writer.WriteStartDocument();
+                    writer.WriteStartElement("library");
+                    if (this.systems != null)
                     {
-                        writer.WriteStartElement("system");
-                        writer.WriteAttributeString("name", item.name);
-                        writer.WriteAttributeString("dxdt", item.dxdt);
-                        writer.WriteAttributeString("dydt", item.dydt);
-                        writer.WriteAttributeString("desc", item.description);
-                        writer.WriteAttributeString("minX", item.minX.ToString());
-                        writer.WriteAttributeString("maxX", item.maxX.ToString());
-                        writer.WriteAttributeString("minY", item.minY.ToString());
-                        writer.WriteAttributeString("maxY", item.maxY.ToString());
-                        foreach (Tuple<Variable, Interval> variable in item.parameters)
+                        foreach (DynamicSystem item in this.systems)
                         {
-                            writer.WriteStartElement("parameter");
-                            writer.WriteAttributeString("id", variable.Item1.ID.ToString());
-                            writer.WriteAttributeString("limits", variable.Item2.intervalString);
+                            writer.WriteStartElement("system");
+                            writer.WriteAttributeString("name", item.name);
+                            writer.WriteAttributeString("dxdt", item.dxdt);
+                            writer.WriteAttributeString("dydt", item.dydt);
+                            writer.WriteAttributeString("desc", item.description);
+                            writer.WriteAttributeString("minX", item.minX.ToString());
+                            writer.WriteAttributeString("maxX", item.maxX.ToString());
+                            writer.WriteAttributeString("minY", item.minY.ToString());
+                            writer.WriteAttributeString("maxY", item.maxY.ToString());
+                            foreach (Tuple<Variable, Interval> variable in item.parameters)
+                            {
+                                writer.WriteStartElement("parameter");
+                                writer.WriteAttributeString("id", variable.Item1.ID.ToString());
+                                writer.WriteAttributeString("limits", variable.Item2.intervalString);
+                                writer.WriteEndElement();
+                            }
                             writer.WriteEndElement();
                         }
-                        writer.WriteEndElement();
                     }
+                    writer.WriteEndElement();
+                    writer.WriteEndDocument();
                 }
-                writer.WriteEndElement();
-                writer.WriteEndDocument();
-                writer.Close();
             }
             catch (Exception)
             {

@@ -36,8 +36,9 @@ namespace dynsys.logic.settings
                 XmlDocument doc = new XmlDocument();
                 // No external resources are resolved while loading.
                 doc.XmlResolver = null;
-                doc.Load(file);
-                file.Close();
+                // The file is closed even when loading throws.
+                using (file)
+                    doc.Load(file);
                 // Only the first settings element is read. If there is none, nodes[0] is null and
                 // the cast gives null, so GetAttribute throws and the exception is caught.
                 XmlNodeList nodes = doc.GetElementsByTagName("settings");
