@@ -7,14 +7,14 @@ namespace dynsys.logic.drawing
     /// Samples the area from min to max in FRAGMENTS_COUNT steps. x and y are looked up once in the
     /// constructor, so the evaluator must already hold them or they stay null.
     /// </summary>
-    public class Curve1
+    public class SampledCurve
     {
         private List<DoublePoint> points = new List<DoublePoint>();
         private const int FRAGMENTS_COUNT = 1000;
         private Evaluator evaluator;
         private DoublePoint min, max;
         private Variable x, y;
-        public Curve1(Evaluator evaluator, DoublePoint min, DoublePoint max)
+        public SampledCurve(Evaluator evaluator, DoublePoint min, DoublePoint max)
         {
             this.evaluator = evaluator;
             this.min = min;
