@@ -75,7 +75,7 @@ namespace dynsys
                     e.Graphics.DrawImageUnscaled(this._backBuffer, 0, 0);
                     // The rectangle goes on top of the copied buffer, never into it, so each move
                     // replaces the previous rectangle instead of leaving trails.
-                    this.grawSelectingRegion(e.Graphics);
+                    this.drawSelectingRegion(e.Graphics);
                 }
                 else
                 {
@@ -538,7 +538,7 @@ namespace dynsys
         /// Outlines the rectangle between the begin and end corners; any drag direction gives the
         /// same box.
         /// </summary>
-        public void grawSelectingRegion(Graphics graphics ) 
+        public void drawSelectingRegion(Graphics graphics ) 
         {
             if (this.selectingRegion)
             {

@@ -29,7 +29,7 @@ namespace dynsys.logic.drawing
         /// crossing needs a t that is a root of both. For example, Begin.x 0 against 2 gives a
         /// constant term of -2.
         /// </summary>
-        public Tuple<QuadraticEquationSolver, QuadraticEquationSolver> fingIntersectionTime(BezierCurve curve)
+        public Tuple<QuadraticEquationSolver, QuadraticEquationSolver> findIntersectionTime(BezierCurve curve)
         {
             return new Tuple<QuadraticEquationSolver, QuadraticEquationSolver>(
                 new QuadraticEquationSolver(

@@ -43,26 +43,26 @@ namespace dynsys.logic.math
                     // Spaces are removed, the outer characters dropped, and the text split at the
                     // first ';'. "[-inf; 2.5]" gives "-inf" and "2.5". "1;2;3" gives "2;3" as the
                     // second part, which fails to parse.
-                    string[] goals = intervalString.Replace(" ", "").Substring(1, intervalString.Replace(" ", "").Length - 2).Split(new char[] { ';' }, 2);
+                    string[] bounds = intervalString.Replace(" ", "").Substring(1, intervalString.Replace(" ", "").Length - 2).Split(new char[] { ';' }, 2);
                     // Without a ';', the bounds stay infinite but the include flags keep what was
                     // set above.
-                    if (goals != null && goals.Length == 2)
+                    if (bounds != null && bounds.Length == 2)
                     {
-                        if (goals[0].Equals("-inf"))
+                        if (bounds[0].Equals("-inf"))
                         {
                             from = double.NegativeInfinity;
                         }
                         else
                         {
-                            from = double.Parse(goals[0]);
+                            from = double.Parse(bounds[0]);
                         }
-                        if (goals[1].Equals("inf"))
+                        if (bounds[1].Equals("inf"))
                         {
                             to = double.PositiveInfinity;
                         }
                         else
                         {
-                            to = double.Parse(goals[1]);
+                            to = double.Parse(bounds[1]);
                         }
                     }
                 }
