@@ -21,7 +21,7 @@ namespace dynsys
             // The second parse replaces Root, so only this linear expression reaches the builder.
             // The builder sets x and y values and prints the coefficients.
             evaluator.parse("7*y + 13*x + 17");
-            logic.drawing.Curves.QuadraticCurve c = logic.drawing.Curves.QuadraticCurve.Builder.buildFromExpression(evaluator.Root, x, y);
+            logic.drawing.Curves.QuadraticCurve.Builder.buildFromExpression(evaluator.Root, x, y);
             Core core = new Core();
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);

@@ -6,12 +6,12 @@ namespace dynsys.Logic
     using dynsys.logic.math;
 
     // математическая модель
+    /// <summary>
+    /// A mutable class: callers change x and y in place, and GraphForm uses null to mean "no
+    /// saved point".
+    /// </summary>
     public class DoublePoint
     {
-        /// <summary>
-        /// A mutable class: callers change x and y in place, and GraphForm uses null to mean "no
-        /// saved point".
-        /// </summary>
         public double x;
         public double y;
 
@@ -28,11 +28,11 @@ namespace dynsys.Logic
     {
         public char ID { get; private set; }
         
+        private double m_value;
         /// <summary>
         /// Line writes Value and then evaluates, so an evaluator has to hold this same object for
         /// the change to take effect.
         /// </summary>
-        private double m_value;
         public double Value
         {
             get { return this.m_value; }

@@ -104,8 +104,7 @@ namespace dynsys.logic.drawing
                 }
             }
 
-            Tuple<DoublePoint, DoublePoint> result = new Tuple<DoublePoint, DoublePoint>(startPoint, endPoint);
-            return result;
+            return new Tuple<DoublePoint, DoublePoint>(startPoint, endPoint);
         }
     }
 }
